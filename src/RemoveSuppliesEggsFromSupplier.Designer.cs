@@ -1,0 +1,12 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations;
+[DbContext(typeof(AppDbContext))]
+[Migration("20250516012805_RemoveSuppliesEggsFromSupplier")]
+public partial class RemoveSuppliesEggsFromSupplier: Migration
+{
+}
