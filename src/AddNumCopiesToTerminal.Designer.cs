@@ -9,6 +9,8 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250410093000_AddNumCopiesToTerminal")]
     public partial class AddNumCopiesToTerminal : Migration
     {
         public AddNumCopiesToTerminal()

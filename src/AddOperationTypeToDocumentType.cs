@@ -1,5 +1,6 @@
 #nullable disable
 
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -8,6 +9,8 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250602090000_AddOperationTypeToDocumentType")]
     public partial class AddOperationTypeToDocumentType : Migration
     {
         /// <summary>
@@ -16,6 +19,25 @@ namespace Migrations.SqlServer.Data.Migrations
         /// </summary>
         public AddOperationTypeToDocumentType()
         {
+        }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<int>(
+                name: "OperationType",
+                table: "DocumentType",
+                type: "int",
+                nullable: false,
+                defaultValue: 0);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "OperationType",
+                table: "DocumentType");
         }
     }
 }

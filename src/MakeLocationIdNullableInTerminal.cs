@@ -13,5 +13,30 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20250408115302_MakeLocationIdNullableInTerminal")]
     public partial class MakeLocationIdNullableInTerminal : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<int>(
+                name: "LocationId",
+                table: "Terminal",
+                type: "int",
+                nullable: true,
+                oldClrType: typeof(int),
+                oldType: "int");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<int>(
+                name: "LocationId",
+                table: "Terminal",
+                type: "int",
+                nullable: false,
+                defaultValue: 0,
+                oldClrType: typeof(int),
+                oldType: "int",
+                oldNullable: true);
+        }
     }
 }

@@ -7,6 +7,8 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations;
 
+[DbContext(typeof(AppDbContext))]
+[Migration("20250701090000_RenameProductionRunProductionToProductionRunProcutionOrder")]
 public partial class RenameProductionRunProductionToProductionRunProcutionOrder : Microsoft.EntityFrameworkCore.Migrations.Migration
 {
 	/// <summary>
@@ -15,5 +17,21 @@ public partial class RenameProductionRunProductionToProductionRunProcutionOrder 
 	/// </summary>
 	public RenameProductionRunProductionToProductionRunProcutionOrder()
 	{
+	}
+
+	/// <inheritdoc />
+	protected override void Up(MigrationBuilder migrationBuilder)
+	{
+		migrationBuilder.RenameTable(
+			name: "ProductionRunProduction",
+			newName: "ProductionRunProcutionOrder");
+	}
+
+	/// <inheritdoc />
+	protected override void Down(MigrationBuilder migrationBuilder)
+	{
+		migrationBuilder.RenameTable(
+			name: "ProductionRunProcutionOrder",
+			newName: "ProductionRunProduction");
 	}
 }
