@@ -18,14 +18,13 @@ namespace Migrations.SqlServer.Data.Migrations
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             // The Code check lets this run more than once without adding a second row. The new ID
-            // is one above the largest existing ID. On an empty table MAX returns NULL, so the
-            // inserted ID is NULL.
+            // is one above the largest existing ID, or 1 on an empty table.
             migrationBuilder.Sql(@"
 -- Nếu bản ghi 'Hoàn thành' chưa tồn tại thì thêm mới
 IF NOT EXISTS (SELECT 1 FROM [dbo].[DocumentStatus] WHERE [Code] = 'Completed')
 BEGIN
     INSERT INTO [dbo].[DocumentStatus] ([ID], [Code], [Name]) 
-    VALUES ((SELECT MAX([ID]) + 1 FROM [dbo].[DocumentStatus]), 'Completed', N'Hoàn thành');
+    VALUES ((SELECT ISNULL(MAX([ID]), 0) + 1 FROM [dbo].[DocumentStatus]), 'Completed', N'Hoàn thành');
 END
 GO
 ");

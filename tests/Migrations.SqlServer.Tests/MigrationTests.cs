@@ -45,7 +45,7 @@ namespace Migrations.SqlServer.Tests
         [InlineData("20250516011528_CreateSupplierProductTypeTable", "CREATE UNIQUE INDEX [IX_Product_IdSupplier_Name_IdSupplierProductType] ON [Product] ([IdSupplier], [Name], [IdSupplierProductType]);")]
         [InlineData("20250516012805_RemoveSuppliesEggsFromSupplier", "ALTER TABLE [Supplier] DROP COLUMN [SuppliesEggs];")]
         [InlineData("20250516031027_AddBarcodeToProduct", "ALTER TABLE [Product] ADD [Barcode] nvarchar(max) NULL;")]
-        [InlineData("20250521113745_InsertQualityControlIntoDocumentStatusTable", "IF NOT EXISTS (SELECT 1 FROM [dbo].[DocumentStatus] WHERE [Code] = 'Completed')")]
+        [InlineData("20250521113745_InsertQualityControlIntoDocumentStatusTable", "IF NOT EXISTS (SELECT 1 FROM [dbo].[DocumentStatus] WHERE [Code] = 'Completed')", "VALUES ((SELECT ISNULL(MAX([ID]), 0) + 1 FROM [dbo].[DocumentStatus]), 'Completed'")]
         [InlineData("20250521120000_AddQualityControlToRMDocumentTypeMappings", "ALTER TABLE [RMDocumentTypeMappings] ADD [QualityControl] int NOT NULL DEFAULT 1;", "UPDATE [RMDocumentTypeMappings] SET [QualityControl] = 1")]
         [InlineData("20250602090000_AddOperationTypeToDocumentType", "ALTER TABLE [DocumentType] ADD [OperationType] int NOT NULL DEFAULT 0;")]
         [InlineData("20250602100000_BackfillDocumentStatusChanges", "INSERT INTO DocumentStatusChanges (DocumentId, DocumentStatusId, ChangedDate)", "SELECT d.Id, d.DocumentStatusId, d.CreatedDate")]
