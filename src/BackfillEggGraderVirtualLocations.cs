@@ -29,11 +29,11 @@ public partial class BackfillEggGraderVirtualLocations : Migration
         const string garbage = "GRG"; // Garbage
         const string cracked = "CRK"; // Cracked
         const string medium = "M";    // Medium
-        // Only companies that already have at least one location row get virtual locations; the
-        // GROUP BY yields one row per company and code.
         const string small = "S";     // Small
 
         // 1) Insert virtual locations (distinct by Company+Code)
+        // Only companies that already have at least one location row get virtual locations; the
+        // GROUP BY yields one row per company and code.
         migrationBuilder.Sql($@"
 INSERT INTO Lookup_Locations
     (Company, Building, Area, Section, Code, Name, IsVirtual, IsDeleted, CreatedBy, [CreatedDate])
