@@ -9,7 +9,7 @@ namespace Migrations.SqlServer.Data.Migrations;
 
 [DbContext(typeof(AppDbContext))]
 [Migration("20250701090000_RenameProductionRunProductionToProductionRunProcutionOrder")]
-public partial class RenameProductionRunProductionToProductionRunProcutionOrder : Microsoft.EntityFrameworkCore.Migrations.Migration
+public partial class RenameProductionRunProductionToProductionRunProcutionOrder : Migration
 {
 	/// <summary>
 	/// EF Core creates migrations through reflection, so this public parameterless constructor must
